@@ -7,6 +7,7 @@ cd "$(dirname "$0")"
 for project in \
     001_CustomActionU2ODBC/src/CustomAction_U2ODBC.csproj \
     001_CustomActionU2ODBC/InstallHost/InstallHost.csproj \
+    002_SSLConfigEditor/src/SSLConfigEditor.csproj \
     tests/Security.Tests/Security.Tests.csproj; do
     dotnet build -nologo -v q "$project"
 done

@@ -440,6 +440,8 @@ namespace SSLConfigEditor
                 mItemRename.Enabled = false;
 
                 ListView1.MouseDown += ListView1_MouseDown;
+                ListView1.MouseHover += ListView1_MouseHover;
+                PropertyBox.MouseLeave += PropertyBox_MouseLeave;
             
             }
             catch (Exception e1)

@@ -616,21 +616,21 @@ namespace SSLConfigEditor
             // Active is set to true again because toolTip_MouseLeave clears it whenever the
             // pointer leaves any help target.
             toolTip1.Active = true;
-            this.toolTip1.Show(SSLConfigEditor.Properties.Resources.atip1, lblSSLPLName, ptClient);
+            this.toolTip1.Show(global::SSLConfigEditor.Properties.Resources.atip1, lblSSLPLName, ptClient);
         }
 
         private void lblSSLPLPassword1_MouseHover(object sender, EventArgs e)
         {
             Point ptClient = lblSSLPLPassword1.PointToClient(Cursor.Position);
             toolTip1.Active = true;
-            this.toolTip1.Show(SSLConfigEditor.Properties.Resources.atip2, lblSSLPLPassword1, ptClient);
+            this.toolTip1.Show(global::SSLConfigEditor.Properties.Resources.atip2, lblSSLPLPassword1, ptClient);
         }
 
         private void lblSSLPLPassword2_MouseHover(object sender, EventArgs e)
         {
             Point ptClient = lblSSLPLPassword2.PointToClient(Cursor.Position);
             toolTip1.Active = true;
-            this.toolTip1.Show(SSLConfigEditor.Properties.Resources.atip3, lblSSLPLPassword2, ptClient);
+            this.toolTip1.Show(global::SSLConfigEditor.Properties.Resources.atip3, lblSSLPLPassword2, ptClient);
         }
 
         /// <summary>
@@ -641,7 +641,7 @@ namespace SSLConfigEditor
         {
             Point ptClient = gbSSLVersion.PointToClient(Cursor.Position);
             toolTip1.Active = true;
-            this.toolTip1.Show(SSLConfigEditor.Properties.Resources.atip4, gbSSLVersion, ptClient);
+            this.toolTip1.Show(global::SSLConfigEditor.Properties.Resources.atip4, gbSSLVersion, ptClient);
         }
         /// <summary>
         /// Radio-button handlers like this one are attached only when gl_hover_on was true at load.
@@ -650,48 +650,48 @@ namespace SSLConfigEditor
         {
             Point ptClient = optSSLv3.PointToClient(Cursor.Position);
             toolTip1.Active = true;
-            this.toolTip1.Show(SSLConfigEditor.Properties.Resources.atip41, optSSLv3, ptClient);
+            this.toolTip1.Show(global::SSLConfigEditor.Properties.Resources.atip41, optSSLv3, ptClient);
         }
 
         private void optTLSv1_MouseHover(object sender, EventArgs e)
         {
             Point ptClient = optTLSv1.PointToClient(Cursor.Position);
             toolTip1.Active = true;
-            this.toolTip1.Show(SSLConfigEditor.Properties.Resources.atip42, optTLSv1, ptClient);
+            this.toolTip1.Show(global::SSLConfigEditor.Properties.Resources.atip42, optTLSv1, ptClient);
         }
         private void optTLSv11_MouseHover(object sender, EventArgs e)
         {
             Point ptClient = optTLSv11.PointToClient(Cursor.Position);
             toolTip1.Active = true;
-            this.toolTip1.Show(SSLConfigEditor.Properties.Resources.atip43, optTLSv11, ptClient);
+            this.toolTip1.Show(global::SSLConfigEditor.Properties.Resources.atip43, optTLSv11, ptClient);
         }
 
         private void optTLSv12_MouseHover(object sender, EventArgs e)
         {
             Point ptClient = optTLSv12.PointToClient(Cursor.Position);
             toolTip1.Active = true;
-            this.toolTip1.Show(SSLConfigEditor.Properties.Resources.atip44, optTLSv12, ptClient);
+            this.toolTip1.Show(global::SSLConfigEditor.Properties.Resources.atip44, optTLSv12, ptClient);
         }
 
         private void gbCertificateST_MouseHover(object sender, EventArgs e)
         {
             Point ptClient = gbCertificateST.PointToClient(Cursor.Position);
             toolTip1.Active = true;
-            this.toolTip1.Show(SSLConfigEditor.Properties.Resources.atip5, gbCertificateST, ptClient);
+            this.toolTip1.Show(global::SSLConfigEditor.Properties.Resources.atip5, gbCertificateST, ptClient);
         }
 
         private void optU2_MouseHover(object sender, EventArgs e)
         {
             Point ptClient = optU2.PointToClient(Cursor.Position);
             toolTip1.Active = true;
-            this.toolTip1.Show(SSLConfigEditor.Properties.Resources.atip51, optU2, ptClient);
+            this.toolTip1.Show(global::SSLConfigEditor.Properties.Resources.atip51, optU2, ptClient);
         }
 
         private void optWindows_MouseHover(object sender, EventArgs e)
         {
             Point ptClient = optWindows.PointToClient(Cursor.Position);
             toolTip1.Active = true;
-            this.toolTip1.Show(SSLConfigEditor.Properties.Resources.atip52, optWindows, ptClient);
+            this.toolTip1.Show(global::SSLConfigEditor.Properties.Resources.atip52, optWindows, ptClient);
         }
 
         /// <summary>

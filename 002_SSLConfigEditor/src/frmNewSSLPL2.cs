@@ -880,57 +880,57 @@ namespace SSLConfigEditor{
 		private void lblCACertificate_MouseHover(object sender, System.EventArgs e) {
 			System.Drawing.Point pt = lblCACertificate.PointToClient(Cursor.Position);
 			toolTip1.Active = true;
-			toolTip1.Show(SSLConfigEditor.Properties.Resources.btip1,lblCACertificate,pt);
+			toolTip1.Show(global::SSLConfigEditor.Properties.Resources.btip1,lblCACertificate,pt);
 		}	
 		private void btnCABrowse_MouseHover(object sender, System.EventArgs e) {
 			System.Drawing.Point pt = btnCABrowse.PointToClient(Cursor.Position);
 			toolTip1.Active = true;
-			toolTip1.Show(SSLConfigEditor.Properties.Resources.btip1x,btnCABrowse,pt);
+			toolTip1.Show(global::SSLConfigEditor.Properties.Resources.btip1x,btnCABrowse,pt);
 		}			
 		private void gbMyCertificate_MouseHover(object sender, System.EventArgs e) {
 			System.Drawing.Point pt = gbMyCertificate.PointToClient(Cursor.Position);
 			toolTip1.Active = true;
-			toolTip1.Show(SSLConfigEditor.Properties.Resources.btip2,gbMyCertificate,pt);
+			toolTip1.Show(global::SSLConfigEditor.Properties.Resources.btip2,gbMyCertificate,pt);
 		}	
 		private void lblMyCertificate_MouseHover(object sender, System.EventArgs e) {
 			System.Drawing.Point pt = lblMyCertificate.PointToClient(Cursor.Position);
 			toolTip1.Active = true;
-			toolTip1.Show(SSLConfigEditor.Properties.Resources.btip21,lblMyCertificate,pt);
+			toolTip1.Show(global::SSLConfigEditor.Properties.Resources.btip21,lblMyCertificate,pt);
 		}	
 		private void btnMyBrowse_MouseHover(object sender, System.EventArgs e) {
 			System.Drawing.Point pt = btnMyBrowse.PointToClient(Cursor.Position);
 			toolTip1.Active = true;
-			toolTip1.Show(SSLConfigEditor.Properties.Resources.btip21x,btnMyBrowse,pt);
+			toolTip1.Show(global::SSLConfigEditor.Properties.Resources.btip21x,btnMyBrowse,pt);
 		}			
 		private void lblPrivateKey_MouseHover(object sender, System.EventArgs e) {
 			System.Drawing.Point pt = lblPrivateKey.PointToClient(Cursor.Position);
 			toolTip1.Active = true;
-			toolTip1.Show(SSLConfigEditor.Properties.Resources.btip22,lblPrivateKey,pt);
+			toolTip1.Show(global::SSLConfigEditor.Properties.Resources.btip22,lblPrivateKey,pt);
 		}	
 		private void btnPKBrowse_MouseHover(object sender, System.EventArgs e) {
 			System.Drawing.Point pt = btnPKBrowse.PointToClient(Cursor.Position);
 			toolTip1.Active = true;
-			toolTip1.Show(SSLConfigEditor.Properties.Resources.btip22x,btnPKBrowse,pt);
+			toolTip1.Show(global::SSLConfigEditor.Properties.Resources.btip22x,btnPKBrowse,pt);
 		}			
 		private void lblPKPassword_MouseHover(object sender, System.EventArgs e) {
 			System.Drawing.Point pt = lblPKPassword.PointToClient(Cursor.Position);
 			toolTip1.Active = true;
-			toolTip1.Show(SSLConfigEditor.Properties.Resources.btip23,lblPKPassword,pt);
+			toolTip1.Show(global::SSLConfigEditor.Properties.Resources.btip23,lblPKPassword,pt);
 		}	
 		private void gbAuthstrength_MouseHover(object sender, System.EventArgs e) {
 			System.Drawing.Point pt = gbAuthstrength.PointToClient(Cursor.Position);
 			toolTip1.Active = true;
-			toolTip1.Show(SSLConfigEditor.Properties.Resources.btip3,gbAuthstrength,pt);
+			toolTip1.Show(global::SSLConfigEditor.Properties.Resources.btip3,gbAuthstrength,pt);
 		}		
 		private void optStrict_MouseHover(object sender, System.EventArgs e) {
 			System.Drawing.Point pt = optStrict.PointToClient(Cursor.Position);
 			toolTip1.Active = true;
-			toolTip1.Show(SSLConfigEditor.Properties.Resources.btip31,optStrict,pt);
+			toolTip1.Show(global::SSLConfigEditor.Properties.Resources.btip31,optStrict,pt);
 		}	
 		private void optGenerous_MouseHover(object sender, System.EventArgs e) {
 			System.Drawing.Point pt = optGenerous.PointToClient(Cursor.Position);
 			toolTip1.Active = true;
-			toolTip1.Show(SSLConfigEditor.Properties.Resources.btip32,optGenerous,pt);
+			toolTip1.Show(global::SSLConfigEditor.Properties.Resources.btip32,optGenerous,pt);
 		}					
 		/// <summary>
 		/// One shared leave handler; deactivating the tooltip hides whichever tip is showing.

@@ -297,7 +297,7 @@ namespace SSLConfigEditor
             // tooltip.
             System.Drawing.Point location = this.lblTrustedpeers.PointToClient(Cursor.Position);
             toolTip1.Active = true;
-            toolTip1.Show(SSLConfigEditor.Properties.Resources.ctip1, this.lblTrustedpeers, location);
+            toolTip1.Show(global::SSLConfigEditor.Properties.Resources.ctip1, this.lblTrustedpeers, location);
         }
         /// <summary>
         /// Each remaining hover handler follows the same pattern; only the target control and
@@ -307,7 +307,7 @@ namespace SSLConfigEditor
         {
             System.Drawing.Point location = this.lblRandomFile.PointToClient(Cursor.Position);
             toolTip1.Active = true;
-            toolTip1.Show(SSLConfigEditor.Properties.Resources.ctip2, this.lblRandomFile, location);
+            toolTip1.Show(global::SSLConfigEditor.Properties.Resources.ctip2, this.lblRandomFile, location);
             
         }
 
@@ -318,88 +318,88 @@ namespace SSLConfigEditor
         {
             System.Drawing.Point location = this.btnLocBrowse.PointToClient(Cursor.Position);
             toolTip1.Active = true;
-            toolTip1.Show(SSLConfigEditor.Properties.Resources.ctip2x, this.btnLocBrowse, location);
+            toolTip1.Show(global::SSLConfigEditor.Properties.Resources.ctip2x, this.btnLocBrowse, location);
         }
         
         private void lblAuthentificationdepth_MouseHover(object sender, EventArgs e)
         {
             System.Drawing.Point location = this.lblAuthentificationdepth.PointToClient(Cursor.Position);
             toolTip1.Active = true;
-            toolTip1.Show(SSLConfigEditor.Properties.Resources.ctip3, this.lblAuthentificationdepth, location);
+            toolTip1.Show(global::SSLConfigEditor.Properties.Resources.ctip3, this.lblAuthentificationdepth, location);
         }
 
         private void gbClientAuth_MouseHover(object sender, EventArgs e)
         {
             System.Drawing.Point location = this.gbClientAuth.PointToClient(Cursor.Position);
             toolTip1.Active = true;
-            toolTip1.Show(SSLConfigEditor.Properties.Resources.ctip4, this.gbClientAuth, location);
+            toolTip1.Show(global::SSLConfigEditor.Properties.Resources.ctip4, this.gbClientAuth, location);
         }
 
         private void chkClientAuthentication_MouseHover(object sender, EventArgs e)
         {
             System.Drawing.Point location = this.chkClientAuthentication.PointToClient(Cursor.Position);
             toolTip1.Active = true;
-            toolTip1.Show(SSLConfigEditor.Properties.Resources.ctip41, this.chkClientAuthentication, location);
+            toolTip1.Show(global::SSLConfigEditor.Properties.Resources.ctip41, this.chkClientAuthentication, location);
         }
 
         private void gbCertificatePath_MouseHover(object sender, EventArgs e)
         {
             System.Drawing.Point location = this.gbCertificatePath.PointToClient(Cursor.Position);
             toolTip1.Active = true;
-            toolTip1.Show(SSLConfigEditor.Properties.Resources.ctip5, this.gbCertificatePath, location);
+            toolTip1.Show(global::SSLConfigEditor.Properties.Resources.ctip5, this.gbCertificatePath, location);
         }
 
         private void optDefault_MouseHover(object sender, EventArgs e)
         {
             System.Drawing.Point location = this.optDefault.PointToClient(Cursor.Position);
             toolTip1.Active = true;
-            toolTip1.Show(SSLConfigEditor.Properties.Resources.ctip51, this.optDefault, location);
+            toolTip1.Show(global::SSLConfigEditor.Properties.Resources.ctip51, this.optDefault, location);
         }
         private void optRelative_MouseHover(object sender, EventArgs e)
         {
             System.Drawing.Point location = this.optRelative.PointToClient(Cursor.Position);
             toolTip1.Active = true;
-            toolTip1.Show(SSLConfigEditor.Properties.Resources.ctip52, this.optRelative, location);
+            toolTip1.Show(global::SSLConfigEditor.Properties.Resources.ctip52, this.optRelative, location);
         }
 
         private void optPath_MouseHover(object sender, EventArgs e)
         {
             System.Drawing.Point location = this.optPath.PointToClient(Cursor.Position);
             toolTip1.Active = true;
-            toolTip1.Show(SSLConfigEditor.Properties.Resources.ctip53, this.optPath, location);
+            toolTip1.Show(global::SSLConfigEditor.Properties.Resources.ctip53, this.optPath, location);
         }
         private void btnPathBrowse_MouseHover(object sender, EventArgs e)
         {
             System.Drawing.Point location = this.btnPathBrowse.PointToClient(Cursor.Position);
             toolTip1.Active = true;
-            toolTip1.Show(SSLConfigEditor.Properties.Resources.ctip53x, this.btnPathBrowse, location);
+            toolTip1.Show(global::SSLConfigEditor.Properties.Resources.ctip53x, this.btnPathBrowse, location);
         }
 
         private void optENV_MouseHover(object sender, EventArgs e)
         {
             System.Drawing.Point location = this.optENV.PointToClient(Cursor.Position);
             toolTip1.Active = true;
-            toolTip1.Show(SSLConfigEditor.Properties.Resources.ctip54, this.optENV, location);
+            toolTip1.Show(global::SSLConfigEditor.Properties.Resources.ctip54, this.optENV, location);
         }
 
         private void lblCRL_MouseHover(object sender, EventArgs e)
         {
             System.Drawing.Point location = this.lblCRL.PointToClient(Cursor.Position);
             toolTip1.Active = true;
-            toolTip1.Show(SSLConfigEditor.Properties.Resources.ctip6, this.lblCRL, location);
+            toolTip1.Show(global::SSLConfigEditor.Properties.Resources.ctip6, this.lblCRL, location);
         }
         private void btnCRLBrowse_MouseHover(object sender, EventArgs e)
         {
             System.Drawing.Point location = this.btnCRLBrowse.PointToClient(Cursor.Position);
             toolTip1.Active = true;
-            toolTip1.Show(SSLConfigEditor.Properties.Resources.ctip6x, this.btnCRLBrowse, location);
+            toolTip1.Show(global::SSLConfigEditor.Properties.Resources.ctip6x, this.btnCRLBrowse, location);
         }
 
         private void lblCipher_MouseHover(object sender, EventArgs e)
         {
             System.Drawing.Point location = this.lblCipher.PointToClient(Cursor.Position);
             toolTip1.Active = true;
-            toolTip1.Show(SSLConfigEditor.Properties.Resources.ctip7, this.lblCipher, location);
+            toolTip1.Show(global::SSLConfigEditor.Properties.Resources.ctip7, this.lblCipher, location);
         }
      
         /// <summary>
