@@ -1976,6 +1976,9 @@ namespace SSLConfigEditor
             Set_Default_New_SSLPL();
             frmNewSSLPL1 frm = new frmNewSSLPL1();
             frm.ShowDialog();
+            // Under Mono, wizard steps closed from inside a nested dialog leave this window
+            // disabled.
+            Enabled = true;
 
               
 

@@ -396,7 +396,7 @@ namespace SSLConfigEditor{
         /// <summary>
         /// Local machine root store, opened in the load handler to build fnamelist.
         /// </summary>
-        X509Store rs = new X509Store("root", StoreLocation.LocalMachine);
+        X509Store rs = new X509Store(StoreName.Root, StoreLocation.LocalMachine);
         /// <summary>
         /// Friendly names of root certificates valid at load time; check_friendly_name searches it.
         /// </summary>

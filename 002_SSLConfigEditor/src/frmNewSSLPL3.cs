@@ -122,7 +122,7 @@ namespace SSLConfigEditor
             // the certificate path choice are written to gl_variables only by Finish.
             gl_variables.TrustedPeerName = this.txtTrustedPeerName.Text;
             gl_variables.RandomFileLocation = this.txtRandomFileLocation.Text;
-            gl_variables.AuthenticationStrength = this.cboAuthenticationStrength.Text;
+            gl_variables.AuthenticationDepth = this.cboAuthenticationStrength.Text;
             gl_variables.CRL = this.txtCRL.Text;
             gl_variables.CipherSuite = this.txtCipherSuite.Text;
             //Navigate to dialog#2
@@ -141,7 +141,7 @@ namespace SSLConfigEditor
             gl_variables.TrustedPeerName = this.txtTrustedPeerName.Text;
             // The depth is stored as the combo box text, for example "5", not as a number.
             gl_variables.RandomFileLocation = this.txtRandomFileLocation.Text;
-            gl_variables.AuthenticationStrength = this.cboAuthenticationStrength.Text;
+            gl_variables.AuthenticationDepth = this.cboAuthenticationStrength.Text;
 
             // Client authentication is stored as the string "true" or "false", not as a bool.
             if (this.chkClientAuthentication.Checked)
