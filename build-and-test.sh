@@ -12,7 +12,12 @@ for project in \
     dotnet build -nologo -v q "$project"
 done
 
+bash stubs/layout.sh tests/Security.Tests/bin/Debug/net48
+
 packages="${NUGET_PACKAGES:-$HOME/.nuget/packages}"
 runner="$packages/nunit.consolerunner/3.22.0/tools/nunit3-console.exe"
 cd tests/Security.Tests/bin/Debug/net48
-MONO_IOMAP=all xvfb-run -a mono "$runner" Security.Tests.dll --inprocess --workers=0 --noresult
+# The custom action takes an installer's backslashed TARGETDIR through MONO_IOMAP; the editor runs
+# without it, as its start command runs it.
+MONO_IOMAP=all xvfb-run -a mono "$runner" Security.Tests.dll --inprocess --workers=0 --noresult --where "cat != Editor"
+xvfb-run -a mono "$runner" Security.Tests.dll --inprocess --workers=0 --noresult --where "cat == Editor"

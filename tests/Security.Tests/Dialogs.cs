@@ -5,12 +5,51 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Security.Tests
 {
     static class Dialogs
     {
+        /// <summary>
+        /// An answer that fills the named text boxes of a form (name, text, name, text...) and then
+        /// clicks the button with the given text.
+        /// </summary>
+        public static Action<Form> Fill(string button, params string[] boxAndText)
+        {
+            return form =>
+            {
+                for (int i = 0; i < boxAndText.Length; i += 2)
+                    Field<Control>(form, boxAndText[i]).Text = boxAndText[i + 1];
+                Click(button)(form);
+            };
+        }
+
+        /// <summary>An answer that clicks the button with the given text, as "Yes" or "Next >".</summary>
+        public static Action<Form> Click(string button)
+        {
+            return form => Controls(form).OfType<Button>()
+                .First(b => b.Text.Replace("&", "") == button).PerformClick();
+        }
+
+        public static IEnumerable<Control> Controls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandchild in Controls(child))
+                    yield return grandchild;
+            }
+        }
+
+        /// <summary>A private field of a form, such as one of its controls.</summary>
+        public static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
+                .GetValue(owner);
+        }
+
         /// <summary>
         /// Runs the action; each time a new modal window is open, the next answer is given it (a
         /// null answer closes it). Returns the captions of the windows that were answered.
@@ -30,11 +69,9 @@ namespace Security.Tests
                         return;
                     handled.Add(open);
                     seen.Add(open.Text);
-                    Action<Form> answer = queue.Count > 0 ? queue.Dequeue() : null;
-                    if (answer != null)
-                        answer(open);
-                    else
-                        open.Close();
+                    Action<Form> answer = queue.Count > 0 ? queue.Dequeue() : f => f.Close();
+                    // Given after this tick, so that a dialog the answer opens gets its answer too.
+                    open.BeginInvoke(new Action(() => answer(open)));
                 };
                 timer.Start();
                 action();
