@@ -531,6 +531,10 @@ namespace SSLConfigEditor
             // handler does not prompt for a password it already has.
             if (gl_variables.gl_NewAction == true)
               return;
+            // Under Mono a command from the context menu runs before the right-clicked node is
+            // selected; when it rebuilt the tree, there is no node left to select.
+            if (treeView1.SelectedNode == null)
+                return;
             Nodex = treeView1.SelectedNode;
          
             if (Nodex.Text == u2_ssllist_node0)

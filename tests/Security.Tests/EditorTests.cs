@@ -113,6 +113,21 @@ namespace Security.Tests
                 Dialogs.Fill("OK", "txtSSLPLPassword", password));
         }
 
+        /// <summary>
+        /// Chooses a command of the tree's menu on a right-clicked list as Mono runs it: between the
+        /// right button's down and up, and the tree selects the node only on the way up.
+        /// </summary>
+        private void RightClick(string name, string command, params Action<Form>[] answers)
+        {
+            TreeView tree = Control<TreeView>("treeView1");
+            var bounds = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == name).Bounds;
+            var click = new MouseEventArgs(MouseButtons.Right, 1, bounds.X + 2, bounds.Y + 2, 0);
+            MethodInfo raise = typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            raise.Invoke(tree, new object[] { click });
+            Dialogs.Answer(() => Control<MenuItem>(command).PerformClick(), answers);
+            typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tree, new object[] { click });
+        }
+
         private void Select(int row)
         {
             Rows.Items[row].Selected = true;
@@ -288,6 +303,23 @@ namespace Security.Tests
             Call("mnuRefresh_Click");
 
             CollectionAssert.AreEqual(new[] { "later", "prod" }, TreeNames());
+        }
+
+        [Test]
+        public void TreeMenuRefreshAndDeleteOnAListNodeKeepTheEditorGoing()
+        {
+            Save("prod", "p1");
+            Save("dev", "p2");
+            Start();
+            Save("later", "p3");
+
+            RightClick("dev", "mItemRefresh");
+            CollectionAssert.AreEqual(new[] { "dev", "later", "prod" }, TreeNames());
+
+            Open("prod", "p1");
+            RightClick("prod", "mItemDelete", Dialogs.Click("Yes"), Dialogs.Fill("OK", "txtSSLPLPassword", "p1"), Dialogs.Click("OK"));
+            CollectionAssert.AreEqual(new[] { "dev", "later" }, TreeNames());
+            Assert.IsNull(Read("prod", "p1", "SSLVersion"));
         }
 
         [Test]
