@@ -4,6 +4,7 @@
  */
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace SSLConfigEditor
@@ -25,7 +26,9 @@ namespace SSLConfigEditor
         }
 
         /// <summary>
-        /// Places the box under the mouse, so that leaving it hides it again.
+        /// Places the box under the mouse, so that leaving it hides it again. Mono gives the keyboard
+        /// to a form when it is shown but not back when it hides, so the window under the box takes
+        /// it again then.
         /// </summary>
         protected override void OnVisibleChanged(EventArgs e)
         {
@@ -34,6 +37,8 @@ namespace SSLConfigEditor
                 Location = new Point(Cursor.Position.X - 8, Cursor.Position.Y - 8);
                 Invalidate();
             }
+            else
+                Application.OpenForms.Cast<Form>().FirstOrDefault(form => form != this && form.Visible)?.Focus();
             base.OnVisibleChanged(e);
         }
 

@@ -421,7 +421,18 @@ namespace Security.Tests
             Assert.IsFalse(gl_variables.gl_NewSSLPL);
             CollectionAssert.AreEqual(new[] { "prod" }, TreeNames());
             foreach (Form form in new Form[] { password1, rename, copy })
-                form.Close();
+                form.Dispose();
+        }
+
+        [Test]
+        public void PropertyBoxGivesTheKeyboardBackToTheEditorWhenItHides()
+        {
+            Start();
+
+            Call("ListView1_MouseHover");
+            Call("PropertyBox_MouseLeave");
+
+            Assert.IsTrue(editor.ContainsFocus, "F5 and the other shortcuts go to the editor again");
         }
 
         [Test]
