@@ -1666,6 +1666,7 @@ namespace SSLConfigEditor
 
 
                                     frm.ShowDialog();
+                                    frm.Dispose();
                                     if (gl_variables.gl_SSLPFXPassword.Length == 0)
                                     {
                                         
@@ -1717,6 +1718,7 @@ namespace SSLConfigEditor
 
 
                                     frm.ShowDialog();
+                                    frm.Dispose();
                                     if (gl_variables.gl_SSLPFXPassword.Length == 0)
                                     {
                                         txtValue.Text = openFileDialog1.FileName;

@@ -151,7 +151,8 @@ namespace SSLConfigEditor
         /// <summary>
         /// Empty name: Next is disabled. Name already in pllist: Next and both password boxes are
         /// disabled and the error shows, e.g. typing an existing "abc" gives: List "abc" already
-        /// exists. Any other name: all three are re-enabled and the prompt is restored.
+        /// exists. Any other name: the password boxes are re-enabled, and Next and the prompt follow
+        /// the password match.
         /// </summary>
         private void txtSSLPLName_TextChanged( object sender, System.EventArgs e )
         {
@@ -173,11 +174,11 @@ namespace SSLConfigEditor
                 }
                 else
                 {
-                    btnNext.Enabled = true;
+                    btnNext.Enabled = txtSSLPLPassword1.Text == txtSSLPLPassword2.Text;
                     txtSSLPLPassword1.Enabled = true;
                     txtSSLPLPassword2.Enabled = true;
-                    this.lblDesc2.Text = this.msg1;
-                    this.lblError.Visible = false;
+                    this.lblDesc2.Text = btnNext.Enabled ? this.msg1 : this.msg2;
+                    this.lblError.Visible = !btnNext.Enabled;
                 }
             }        
         }
@@ -235,15 +236,15 @@ namespace SSLConfigEditor
         }
 
         /// <summary>
-        /// Next is enabled exactly when both password texts are equal under ordinal comparison, so
-        /// two empty boxes also count as a match.
+        /// Next is enabled when both password texts are equal under ordinal comparison, so two
+        /// empty boxes also count as a match, and a list name is given.
         /// </summary>
         private void txtPassword2_TextChanged( object sender, System.EventArgs e )
         {
             if (txtSSLPLPassword1.Text == txtSSLPLPassword2.Text)
             {
                 this.lblDesc2.Text = this.msg1;
-                btnNext.Enabled = true;
+                btnNext.Enabled = txtSSLPLName.TextLength != 0;
                 this.lblError.Visible = false;
             }
             else
@@ -262,7 +263,7 @@ namespace SSLConfigEditor
             if (txtSSLPLPassword1.Text == txtSSLPLPassword2.Text)
             {
                 this.lblDesc2.Text = this.msg1;
-                btnNext.Enabled = true;
+                btnNext.Enabled = txtSSLPLName.TextLength != 0;
                 this.lblError.Visible = false;
             }
             else

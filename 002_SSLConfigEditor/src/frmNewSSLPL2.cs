@@ -508,6 +508,7 @@ namespace SSLConfigEditor{
                         gl_variables.gl_SSLPFX = fname;
                         frmSSLPFXPassword textbox = new frmSSLPFXPassword();
                         textbox.ShowDialog();
+                        textbox.Dispose();
                         // Without a password only the path is added; CA entries build up a
                         // ";"-separated list, they do not replace one another.
                         if (gl_variables.gl_SSLPFXPassword.Length == 0)
@@ -585,6 +586,7 @@ namespace SSLConfigEditor{
                         gl_variables.gl_SSLPFX = fname;
                         frmSSLPFXPassword textbox = new frmSSLPFXPassword();
                         textbox.ShowDialog();
+                        textbox.Dispose();
                         if (gl_variables.gl_SSLPFXPassword.Length == 0)
                         {
                             this.txtMyCertificate.Text = openf_My.FileName;
@@ -683,6 +685,7 @@ namespace SSLConfigEditor{
                 }
                 catch (System.Security.Cryptography.CryptographicException) { };
             }
+            rs.Close();
 		}
 
 		// Called when the user clicks the Finish button.
@@ -740,9 +743,9 @@ namespace SSLConfigEditor{
 				btnFinish.Enabled = true;				
 			}
 			else {
-				// An empty CA box blocks Next and Finish only for the "U2" store type; for every
-				// other type it is accepted.
-				if(gl_variables.CertificateStoreType == "U2") {
+				// An empty CA box blocks Next and Finish only for the "U2" store type and without a
+				// client certificate; otherwise it is accepted.
+				if(gl_variables.CertificateStoreType == "U2" && txtMyCertificate.Text.Length == 0) {
 					lblError.Visible = true;
 					lblDesc2.Text = msg2;
 					btnNext.Enabled = false;
@@ -760,7 +763,13 @@ namespace SSLConfigEditor{
 		// Called when there is a change in the text of the text box
 		// containing the name of the client certificate.
 		private void txtMyCertificate_TextChanged(object sender, System.EventArgs e) {
-			// Unlike the CA check, an empty client certificate disables Next and Finish for every
+			// A CA entry is enough on its own, so while there is one its check decides, and an
+			// unknown friendly name stays refused.
+			if(txtCACertificate.Text.Length > 0) {
+				txtCACertificate_TextChanged(sender, e);
+				return;
+			}
+			// Without a CA entry, an empty client certificate disables Next and Finish for every
 			// store type.
 			if(txtMyCertificate.Text.Length > 0) {
 				lblError.Visible = false;
@@ -769,8 +778,6 @@ namespace SSLConfigEditor{
 				btnFinish.Enabled = true;				
 			}
 			else {
-				// Whichever box changed last decides the button state, so clearing this box
-				// disables Finish even when a CA entry is present.
 				lblError.Visible = true;
 				lblDesc2.Text = msg2;
 				btnNext.Enabled = false;
@@ -822,6 +829,7 @@ namespace SSLConfigEditor{
                         gl_variables.gl_SSLPFX = fname;
                         frmSSLPFXPassword textbox = new frmSSLPFXPassword();
                         textbox.ShowDialog();
+                        textbox.Dispose();
                         if (gl_variables.gl_SSLPFXPassword.Length == 0)
                         {
                             this.txtPrivateKey.Text = openf_PK.FileName;
@@ -846,8 +854,9 @@ namespace SSLConfigEditor{
 		}
 
 		/// <summary>
-		/// Runs on every activation, including a return from another page, and sets Next and Finish
-		/// back to enabled whatever the text handlers last set.
+		/// Runs on every activation, including a return from another page. Next and Finish keep
+		/// what Load or the text checks set; a filled box is checked again under the current store
+		/// type.
 		/// </summary>
 		private void frmNewSSLPL2_Activated(object sender, System.EventArgs e) {
 			if(gl_variables.CertificateStoreType == "Windows") {
@@ -858,8 +867,6 @@ namespace SSLConfigEditor{
 				btnPKBrowse.Enabled = false;
                 txtPrivateKey.Enabled = false;
                 txtPrivateKeyPassword.Enabled = false;
-				btnNext.Enabled = true;
-				btnFinish.Enabled = true;	
 			}
 			else {
 				btnCABrowse.Enabled = true;
@@ -867,8 +874,9 @@ namespace SSLConfigEditor{
 				btnPKBrowse.Enabled = true;
                 txtPrivateKey.Enabled = true;
                 txtPrivateKeyPassword.Enabled = true;
-				btnNext.Enabled = true;
-				btnFinish.Enabled = true;
+			}
+			if(txtCACertificate.Text.Length > 0 || txtMyCertificate.Text.Length > 0) {
+				txtMyCertificate_TextChanged(sender, e);
 			}
 		}
 		#region Tool Tips

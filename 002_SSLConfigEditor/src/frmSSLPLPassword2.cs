@@ -29,11 +29,12 @@ namespace SSLConfigEditor
 
         private void txtNewPLName_TextChanged(object sender, EventArgs e)
         {
-            // An empty name shows the message and the error mark but leaves OK as it was.
+            // An empty name shows the message and the error mark and disables OK.
             if (txtNewPLName.Text.Length == 0)
             {
                 lblDesc2.Text = "Empty list name.";
                 lblError.Visible = true;
+                btnOK.Enabled = false;
                 return;
             }
 
@@ -41,19 +42,22 @@ namespace SSLConfigEditor
            
             if (check_plname(txtNewPLName.Text) == true)
             {
-                // A name already in pllist disables OK and the first password box until the name
-                // is changed.
+                // A name already in pllist disables OK and both password boxes until the name is
+                // changed.
                 lblDesc2.Text = "List \"" + txtNewPLName.Text + "\" already exists. Assign a differnt name.";
                 btnOK.Enabled = false;
                 txtSSLPLPassword1.Enabled = false;
+                txtSSLPLPassword2.Enabled = false;
                 lblError.Visible = true;
                 
                 return;
             }
-            // The name is new, so the controls the duplicate branch disabled are turned back on
-            // and the password prompt quotes the chosen name.
-            lblError.Visible = false;
-            btnOK.Enabled = true;
+            // The name is new, so the controls the duplicate branch disabled are turned back on,
+            // OK and the messages follow the password match, and the password prompt quotes the
+            // chosen name.
+            lblError.Visible = txtSSLPLPassword1.Text != txtSSLPLPassword2.Text;
+            lblDesc2.Text = lblError.Visible ? msg2 : msg1;
+            btnOK.Enabled = !lblError.Visible;
             txtSSLPLPassword1.Enabled = true;
             txtSSLPLPassword2.Enabled  = true;
             lblPassword.Text = "Enter password for property list \"" + txtNewPLName.Text
@@ -107,14 +111,15 @@ namespace SSLConfigEditor
 
         /// <summary>
         /// Both password handlers run the same test, so the state is right whichever box was edited
-        /// last; two empty boxes match, which allows a list with no password.
+        /// last; two empty boxes match, which allows a list with no password, and OK also needs a
+        /// name.
         /// </summary>
         private void txtSSLPLPassword1_TextChanged(object sender, EventArgs e)
         {
             if (txtSSLPLPassword1.Text == txtSSLPLPassword2.Text)
             {
                 lblDesc2.Text = msg1;
-                btnOK.Enabled = true;
+                btnOK.Enabled = txtNewPLName.Text.Length != 0;
                 lblError.Visible = false;
             }
             else
@@ -130,7 +135,7 @@ namespace SSLConfigEditor
             if (txtSSLPLPassword1.Text == txtSSLPLPassword2.Text)
             {
                 lblDesc2.Text = msg1;
-                btnOK.Enabled = true;
+                btnOK.Enabled = txtNewPLName.Text.Length != 0;
                 lblError.Visible = false;
             }
             else

@@ -392,11 +392,15 @@ namespace Security.Tests
 
             var rename = new frmSSLPLPassword2();
             rename.Show();
+            Assert.IsFalse(Dialogs.Field<Button>(rename, "btnOK").Enabled, "no name yet");
             Dialogs.Field<TextBox>(rename, "txtNewPLName").Text = "prod";
             Assert.IsFalse(Dialogs.Field<Button>(rename, "btnOK").Enabled);
+            Assert.IsFalse(Dialogs.Field<TextBox>(rename, "txtSSLPLPassword2").Enabled, "existing name");
             Dialogs.Field<TextBox>(rename, "txtNewPLName").Text = "other";
             Dialogs.Field<TextBox>(rename, "txtSSLPLPassword1").Text = "a";
             Assert.IsFalse(Dialogs.Field<Button>(rename, "btnOK").Enabled);
+            Dialogs.Field<TextBox>(rename, "txtNewPLName").Text = "other2";
+            Assert.IsFalse(Dialogs.Field<Button>(rename, "btnOK").Enabled, "name edited after a mismatch");
 
             var copy = new frmSSLPLPassword3();
             copy.Show();
@@ -404,22 +408,34 @@ namespace Security.Tests
             Dialogs.Field<TextBox>(copy, "txtSSLPLPassword2").Text = "b";
             Assert.IsFalse(Dialogs.Field<Button>(copy, "btnOK").Enabled);
 
+            bool nextWithoutName = true, nextAfterMismatch = true, finishOnActivation = true;
             Dialogs.Answer(() => Control<Button>("btnNewSSLPL").PerformClick(), form =>
             {
                 Dialogs.Field<TextBox>(form, "txtSSLPLName").Text = "prod";
                 Assert.IsFalse(Dialogs.Field<Button>(form, "btnNext").Enabled, "existing name");
                 Dialogs.Field<TextBox>(form, "txtSSLPLName").Text = "";
                 Assert.IsFalse(Dialogs.Field<Button>(form, "btnNext").Enabled, "empty name");
+                Dialogs.Field<TextBox>(form, "txtSSLPLPassword1").Text = "a";
+                Dialogs.Field<TextBox>(form, "txtSSLPLPassword2").Text = "a";
+                nextWithoutName = Dialogs.Field<Button>(form, "btnNext").Enabled;
+                Dialogs.Field<TextBox>(form, "txtSSLPLPassword2").Text = "b";
+                Dialogs.Field<TextBox>(form, "txtSSLPLName").Text = "n";
+                nextAfterMismatch = Dialogs.Field<Button>(form, "btnNext").Enabled;
                 Dialogs.Fill("Next >", "txtSSLPLName", "n", "txtSSLPLPassword1", "a", "txtSSLPLPassword2", "a")(form);
             }, form =>
             {
                 Dialogs.Field<TextBox>(form, "txtCACertificate").Text = "x";
                 Dialogs.Field<TextBox>(form, "txtCACertificate").Text = "";
                 Assert.IsFalse(Dialogs.Field<Button>(form, "btnFinish").Enabled, "empty CA certificate");
+                typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { EventArgs.Empty });
+                finishOnActivation = Dialogs.Field<Button>(form, "btnFinish").Enabled;
                 Dialogs.Click("Cancel")(form);
             });
             Assert.IsFalse(gl_variables.gl_NewSSLPL);
             CollectionAssert.AreEqual(new[] { "prod" }, TreeNames());
+            Assert.IsFalse(nextWithoutName, "passwords match, name empty");
+            Assert.IsFalse(nextAfterMismatch, "name edited after a mismatch");
+            Assert.IsFalse(finishOnActivation, "wizard window activated again");
             foreach (Form form in new Form[] { password1, rename, copy })
                 form.Dispose();
         }
