@@ -304,29 +304,31 @@ namespace CustomAction_U2ODBC
             System.IO.FileStream fs1;
             System.IO.FileStream fs2;
 
-            fs1 = new System.IO.FileStream(file1, System.IO.FileMode.Open);
-            fs2 = new System.IO.FileStream(file2, System.IO.FileMode.Open);
-
-            // Files of different lengths cannot match, so the byte loop is skipped.
-            if (fs1.Length != fs2.Length)
+            // Both streams are disposed however the method leaves, a failed open or read included.
+            using (fs1 = new System.IO.FileStream(file1, System.IO.FileMode.Open))
+            using (fs2 = new System.IO.FileStream(file2, System.IO.FileMode.Open))
             {
+                // Files of different lengths cannot match, so the byte loop is skipped.
+                if (fs1.Length != fs2.Length)
+                {
+                    fs1.Close();
+                    fs2.Close();
+                    return false;
+                }
+
+                // Reads in step until a byte differs or both hit end of file. For example, two equal
+                // 3-byte files both return -1 on the fourth read, giving 0 and so true.
+                do
+                {
+                    file1byte = fs1.ReadByte();
+                    file2byte = fs2.ReadByte();
+                }
+                while ((file1byte == file2byte) && (file1byte != -1));
+
                 fs1.Close();
                 fs2.Close();
-                return false;
+                return ((file1byte - file2byte) == 0);
             }
-
-            // Reads in step until a byte differs or both hit end of file. For example, two equal
-            // 3-byte files both return -1 on the fourth read, giving 0 and so true.
-            do
-            {
-                file1byte = fs1.ReadByte();
-                file2byte = fs2.ReadByte();
-            }
-            while ((file1byte == file2byte) && (file1byte != -1));
-
-            fs1.Close();
-            fs2.Close();
-            return ((file1byte - file2byte) == 0);
         }
 
         /// <summary>
