@@ -1,9 +1,9 @@
 /*
  * Collects a property list name and a password entered twice, and hands them to the caller through
- * gl_variables. Both password boxes run the same comparison on each change. OK is enabled and the
- * red mark hidden only while the entries match, and the mark starts hidden. OK saves the current
- * password to gl_SSLPLPassword_Old, then writes the new name and password and sets gl_NewSaveAs
- * and gl_button_ok.
+ * gl_variables. Both password boxes run the same comparison on each change. OK is enabled only
+ * while a name is given and the entries match, the red mark is hidden only while the entries match,
+ * and the mark starts hidden. OK saves the current password to gl_SSLPLPassword_Old, then writes
+ * the new name and password and sets gl_NewSaveAs and gl_button_ok.
  */
 using System;
 using System.Windows.Forms;
@@ -26,7 +26,7 @@ namespace SSLConfigEditor
             {
                 
                                 msg.Text = "";
-                btnOK.Enabled = true;
+                btnOK.Enabled = txtNewPLName.Text.Length != 0;
                 lblError.Visible = false;
             }
             else
@@ -43,7 +43,7 @@ namespace SSLConfigEditor
             if (txtSSLPLPassword1.Text == txtSSLPLPassword2.Text)
             {
                 msg.Text = "";
-                btnOK.Enabled = true;
+                btnOK.Enabled = txtNewPLName.Text.Length != 0;
                 lblError.Visible = false;
             }
             else
@@ -76,13 +76,15 @@ namespace SSLConfigEditor
 
         private void txtNewPLName_TextChanged(object sender, EventArgs e)
         {
-            // An empty name only changes the message text; OK and the error mark stay as the
-            // password check left them.
+            // An empty name shows the message and disables OK; any other name leaves OK to the
+            // password check. The error mark stays as the password check left it.
             if (txtNewPLName.Text.Length == 0)
             {
                 msg.Text = "Empty list name.";
+                btnOK.Enabled = false;
                 return;
             }
+            btnOK.Enabled = txtSSLPLPassword1.Text == txtSSLPLPassword2.Text;
         }
     }
 }

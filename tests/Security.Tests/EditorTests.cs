@@ -404,6 +404,7 @@ namespace Security.Tests
 
             var copy = new frmSSLPLPassword3();
             copy.Show();
+            Assert.IsFalse(Dialogs.Field<Button>(copy, "btnOK").Enabled, "no copy name yet");
             Dialogs.Field<TextBox>(copy, "txtSSLPLPassword1").Text = "a";
             Dialogs.Field<TextBox>(copy, "txtSSLPLPassword2").Text = "b";
             Assert.IsFalse(Dialogs.Field<Button>(copy, "btnOK").Enabled);
