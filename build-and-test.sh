@@ -5,9 +5,9 @@ set -euo pipefail
 cd "$(dirname "$0")"
 
 for project in \
-    001_CustomActionU2ODBC/src/CustomAction_U2ODBC.csproj \
-    001_CustomActionU2ODBC/InstallHost/InstallHost.csproj \
-    002_SSLConfigEditor/src/SSLConfigEditor.csproj \
+    src/CustomAction_U2ODBC/CustomAction_U2ODBC.csproj \
+    src/CustomAction_U2ODBC.InstallHost/InstallHost.csproj \
+    src/SSLConfigEditor/SSLConfigEditor.csproj \
     tests/Security.Tests/Security.Tests.csproj; do
     dotnet build -nologo -v q "$project"
 done

@@ -6,9 +6,9 @@
 # root: the editor writes HKEY_LOCAL_MACHINE, which Mono keeps in /etc/mono/registry.
 set -euo pipefail
 root="$(cd "$(dirname "$0")" && pwd)"
-out="$root/002_SSLConfigEditor/src/bin/Debug/net48"
+out="$root/src/SSLConfigEditor/bin/Debug/net48"
 
-dotnet build -nologo -v q "$root/002_SSLConfigEditor/src/SSLConfigEditor.csproj" >&2
+dotnet build -nologo -v q "$root/src/SSLConfigEditor/SSLConfigEditor.csproj" >&2
 bash "$root/stubs/layout.sh" "$out"
 
 cd "$out"
