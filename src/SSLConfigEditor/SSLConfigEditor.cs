@@ -352,8 +352,8 @@ namespace SSLConfigEditor
                     gl_variables.gl_certpath = ConfigurationManager.AppSettings.Get("CERTPATH");
                     gl_variables.tracefilename = ConfigurationManager.AppSettings.Get("TRACELOG");
                 }
-                catch (Exception antoher) {
-                    print_message2(antoher.Message, Color.Red);
+                catch (Exception ex) {
+                    print_message2(ex.Message, Color.Red);
                 }
             }
             // On a 64-bit system the path is written with the Wow6432Node segment; the key is
@@ -946,9 +946,9 @@ namespace SSLConfigEditor
                     Set_Default_Enable_false();
 
                 }
-                catch (Exception ft)
+                catch (Exception ex)
                 {
-                    print_message2(ft.Message, Color.Red);
+                    print_message2(ex.Message, Color.Red);
                 }
                
             }
@@ -1157,9 +1157,9 @@ namespace SSLConfigEditor
                 configFile.Save(ConfigurationSaveMode.Modified);
                 ConfigurationManager.RefreshSection("appSettings");
             }
-            catch (Exception evvv)
+            catch (Exception ex)
             {
-                print_message2(evvv.Message, Color.Red);
+                print_message2(ex.Message, Color.Red);
             }
         }
 
@@ -2258,15 +2258,15 @@ namespace SSLConfigEditor
                 else
                     print_message2("Load the SSL property List \"" + gl_variables.gl_SSLPLname + "\" successfully.", Color.Black);
             }
-            catch (Exception eexc)
+            catch (Exception ex)
             {
-                print_message2(eexc.Message, Color.Red);
+                print_message2(ex.Message, Color.Red);
                 return false;
             }
             ListView1.Items.Clear();
             ListView1.GridLines = true;
-            StringBuilder text1;
-            int len1;
+            StringBuilder prop_value;
+            int value_len;
             // Rows are added in SPL_ITEMS order, which keeps each row index equal to its
             // property's index.
             foreach (string item in SPL_ITEMS)
@@ -2274,10 +2274,10 @@ namespace SSLConfigEditor
 
                 litem = ListView1.Items.Add(item);
                 // Each value is read into a 255-character buffer and shown in the second column.
-                text1 = new StringBuilder(255);
-                len1 = 255;
-                status = GetSSLProperty(item, text1, ref len1, hProp);
-                litem.SubItems.Insert(1, new ListViewItem.ListViewSubItem(null, text1.ToString()));
+                prop_value = new StringBuilder(255);
+                value_len = 255;
+                status = GetSSLProperty(item, prop_value, ref value_len, hProp);
+                litem.SubItems.Insert(1, new ListViewItem.ListViewSubItem(null, prop_value.ToString()));
 
             }
 
